@@ -23,7 +23,7 @@ namespace www.brinelin.de
         public static String sectionSncName = "SncName";
         public static String sectionSncChoice = "SncChoice";
         public static String sectionOrigin = "Origin";
-        public static String sectionWAN = "LowSpeedConnecgtion";
+        public static String sectionWAN = "LowSpeedConnection";
         public static String ORIGIN_USEREDIT = "USEREDIT";
 
 
