@@ -1053,8 +1053,8 @@ namespace www.brinelin.de.SAPGuiAddOn
                 this.tbSncOptions.Text = cfg.SncOptions;
                 // In ini mode, the list must be filled before SelectedIndex is restored from the
                 // saved tag. The path is then recorded so the TextChanged handler skips a second
-                // read.
-                if (!cbxCustomConnection.Checked)
+                // read. A new session has no ini file yet, so there is nothing to restore.
+                if (!cbxCustomConnection.Checked && !string.IsNullOrEmpty(cfg.SapLogonIniFile))
                 {
                     this.readIni();
                     this.cbxConnection.SelectedIndex = cfg.SapConnectionTag;
@@ -1108,10 +1108,11 @@ namespace www.brinelin.de.SAPGuiAddOn
                 cfg.LogonLanguage = this.cbxLoginLanguage.SelectedItem.ToString();
             }
             cfg.LogonPassword = this.tbLogonPassword.Text;
-            cfg.LogonTracelevel = this.cbxLogonTracelevel.SelectedText;
+            cfg.LogonTracelevel = this.cbxLogonTracelevel.Text;
             cfg.LogonUserName = this.tbLogonUsername.Text;
             cfg.MaximizeGui = this.cbxLogonMaxgui.Checked;
             cfg.SapConnectionName = this.cbxConnection.SelectedText;
+            cfg.SapLogonConnectionInternalName = this.tbConnectionInternalName.Text;
             int i = 0;
             // The tag is only copied when it parses as a number. Otherwise SapConnectionTag keeps
             // the default of a new configuration.
@@ -1154,9 +1155,12 @@ namespace www.brinelin.de.SAPGuiAddOn
         void cbxConnection_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The tag stores the zero-based combo index, not the ini section number.
-            // LoadInControls gives it back to SelectedIndex unchanged. Picking an ini entry always
-            // switches the connection back to ini mode.
+            // LoadInControls gives it back to SelectedIndex unchanged. The entry's internal name is
+            // kept for ConnectExternal's check. Picking an ini entry always switches the connection
+            // back to ini mode.
             this.tbConnectionTag.Text = this.cbxConnection.SelectedIndex.ToString();
+            if (this.cbxConnection.SelectedIndex >= 0)
+                this.tbConnectionInternalName.Text = new LogonIniParser(this.tbConnectionIniFile.Text).GetSysnameFromKey(this.cbxConnection.SelectedIndex + 1);
             this.cbxCustomConnection.Checked = false;
         }
 
