@@ -166,7 +166,7 @@ namespace www.brinelin.de.SAPGuiAddOn
             // 
             // cbxLogonTracelevel
             // 
-            this.cbxLogonTracelevel.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbxLogonTracelevel.FormattingEnabled = true;
             this.cbxLogonTracelevel.Items.AddRange(new object[] {
             "0",
             "1",
@@ -208,7 +208,7 @@ namespace www.brinelin.de.SAPGuiAddOn
             // 
             // cbxOsProgram
             // 
-            this.cbxOsProgram.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbxOsProgram.FormattingEnabled = true;
             this.cbxOsProgram.Items.AddRange(new object[] {
             "ssh with Putty",
             "telnet with Putty"});
