@@ -140,12 +140,18 @@ namespace SAPGuiAddOn.Tests
         {
             string ini = LogonIniParserTests.WriteIni();
             var editor = Editor(null, SessionAddOnEditMode.Add);
-            Find<TextBox>((Control)editor, "tbConnectionIniFile").Text = ini;
-            Find<ComboBox>((Control)editor, "cbxConnection").SelectedIndex = 1;
+            var iniFile = Find<TextBox>((Control)editor, "tbConnectionIniFile");
+            iniFile.Text = ini;
+            var connection = Find<ComboBox>((Control)editor, "cbxConnection");
+            connection.Focus();
+            connection.SelectedIndex = 1;
+            iniFile.Focus();
             Assert.True(editor.CanSaveFromControls());
+            string xml = editor.SaveFromControls();
             List<string> dialogs;
 
-            Assert.Equal(new[] { "-INI_FILE=" + ini, "-sysname=Development D12" }, Open(editor.SaveFromControls(), f => f.Close(), out dialogs));
+            Assert.Equal("Development D12", new AddOn().GetHost(xml));
+            Assert.Equal(new[] { "-INI_FILE=" + ini, "-sysname=Development D12" }, Open(xml, f => f.Close(), out dialogs));
             Assert.Empty(dialogs);
         }
 

@@ -36,9 +36,11 @@ namespace SAPGuiAddOn.Tests
                 options.tbLogonClient.Text = "100";
                 options.cbRdmEnterprise.Checked = options.cbMc.Checked = options.cbJ2eeHttps.Checked = true;
                 options.cbOsAccess.Checked = options.cbOsSshSidadm.Checked = true;
+                options.cbxOsProgram.Focus();
                 options.cbxOsProgram.SelectedItem = "telnet with Putty";
+                options.tbOsDescription.Focus();
                 options.cbJ2eeAccess.Checked = options.cbJ2eeOnlyDirectLinks.Checked = options.cbJ2eeNwa.Checked = true;
-                options.DialogResult = DialogResult.OK;
+                options.AcceptButton.PerformClick();
             }, () => importer.Import("Imported", items), out dialogs);
 
             Assert.Equal(new[] { "Production P11", "Development D12" }, sessions.Select(s => s.Name));

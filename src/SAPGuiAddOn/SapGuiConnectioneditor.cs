@@ -1111,7 +1111,7 @@ namespace www.brinelin.de.SAPGuiAddOn
             cfg.LogonTracelevel = this.cbxLogonTracelevel.Text;
             cfg.LogonUserName = this.tbLogonUsername.Text;
             cfg.MaximizeGui = this.cbxLogonMaxgui.Checked;
-            cfg.SapConnectionName = this.cbxConnection.SelectedText;
+            cfg.SapConnectionName = this.cbxConnection.Text;
             cfg.SapLogonConnectionInternalName = this.tbConnectionInternalName.Text;
             int i = 0;
             // The tag is only copied when it parses as a number. Otherwise SapConnectionTag keeps

@@ -140,7 +140,7 @@ namespace www.brinelin.de.SAPGuiAddOn
             }
             if (frmImportExt.cbxLogonTracelevel.SelectedItem != null)
             {
-                sapGuiConfiguration.LogonTracelevel = frmImportExt.cbxLogonTracelevel.SelectedText;
+                sapGuiConfiguration.LogonTracelevel = frmImportExt.cbxLogonTracelevel.Text;
             }
             // The XML snapshot is taken here, so every configuration field must be set before this
             // line.
@@ -252,7 +252,7 @@ namespace www.brinelin.de.SAPGuiAddOn
         /// </summary>
         private static string getOsPuttyProtocol(FormSapLogonImportExtender f)
         {
-            switch (f.cbxOsProgram.SelectedText)
+            switch (f.cbxOsProgram.Text)
             {
                 case "ssh with Putty":
                     return "SSH";
@@ -268,7 +268,7 @@ namespace www.brinelin.de.SAPGuiAddOn
         /// </summary>
         private static string getOsPuttyProtocolPort(FormSapLogonImportExtender f)
         {
-            switch (f.cbxOsProgram.SelectedText)
+            switch (f.cbxOsProgram.Text)
             {
                 case "ssh with Putty":
                     return "22";
