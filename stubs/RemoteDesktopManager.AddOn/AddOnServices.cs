@@ -41,6 +41,11 @@ namespace RemoteDesktopManager.AddOn
             {
                 Properties[section == null ? name : section + "/" + name] = value;
             }
+
+            public override string ToString()
+            {
+                return Name;
+            }
         }
 
         static readonly Dictionary<string, KeyValuePair<string, string[]>> installations = new Dictionary<string, KeyValuePair<string, string[]>>();
