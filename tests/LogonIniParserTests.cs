@@ -58,5 +58,20 @@ item1=1
             Assert.Equal("msgsrv.example", parser.GetPingableHostname(1));
             Assert.Equal("localhost", parser.GetPingableHostname(2));
         }
+
+        [Fact]
+        public void IniParserMatchesNamesLikeWindowsAndKeepsEqualSignsInValues()
+        {
+            var parser = new IniParser(WriteIni());
+
+            Assert.Equal("p:CN=P11, O=Example", parser.GetSetting("sncname", "ITEM1"));
+            Assert.Equal("1", parser.GetSetting(LogonIniParser.sectionWAN, "Item1"));
+            Assert.Equal(new[] { "Item1" }, parser.EnumSection("SncName"));
+            Assert.Equal(new[] { "Item1", "Item2" }, parser.EnumSection("EntryKey"));
+            Assert.Null(parser.GetSetting("MSSrvName", "Item2"));
+            Assert.Null(parser.GetSetting("Absent", "Item1"));
+            Assert.Empty(parser.EnumSection("Absent"));
+            Assert.Throws<FileNotFoundException>(() => new IniParser(Path.Combine(Path.GetTempPath(), "absent-saplogon.ini")));
+        }
     }
 }

@@ -11,6 +11,24 @@ namespace SAPGuiAddOn.Tests
 {
     public class SapGuiImporterTests
     {
+        /// <summary>
+        /// Answers the options dialog with the choices and OK, and closes any message box.
+        /// </summary>
+        static System.Action<Form> Options(System.Action<FormSapLogonImportExtender> choose)
+        {
+            return f =>
+            {
+                var options = f as FormSapLogonImportExtender;
+                if (options == null)
+                {
+                    f.Close();
+                    return;
+                }
+                choose(options);
+                options.AcceptButton.PerformClick();
+            };
+        }
+
         static string Property(ISession session, string key)
         {
             return (string)session.Properties[key];
@@ -25,14 +43,8 @@ namespace SAPGuiAddOn.Tests
             ImportItem[] items = Answering(f => ChooseFile(f, ini), importer.ListItem, out dialogs);
             Assert.Equal(new[] { "Production P11", "Development D12" }, items.Select(i => i.Name));
 
-            ISession[] sessions = Answering(f =>
+            ISession[] sessions = Answering(Options(options =>
             {
-                var options = f as FormSapLogonImportExtender;
-                if (options == null)
-                {
-                    f.Close();
-                    return;
-                }
                 options.tbLogonClient.Text = "100";
                 options.cbRdmEnterprise.Checked = options.cbMc.Checked = options.cbJ2eeHttps.Checked = true;
                 options.cbOsAccess.Checked = options.cbOsSshSidadm.Checked = true;
@@ -40,8 +52,7 @@ namespace SAPGuiAddOn.Tests
                 options.cbxOsProgram.SelectedItem = "telnet with Putty";
                 options.tbOsDescription.Focus();
                 options.cbJ2eeAccess.Checked = options.cbJ2eeOnlyDirectLinks.Checked = options.cbJ2eeNwa.Checked = true;
-                options.AcceptButton.PerformClick();
-            }, () => importer.Import("Imported", items), out dialogs);
+            }), () => importer.Import("Imported", items), out dialogs);
 
             Assert.Equal(new[] { "Production P11", "Development D12" }, sessions.Select(s => s.Name));
             var gui = SAPGuiConfiguration.FromXml(Property(sessions[1], "AddOn/Properties"));
@@ -59,6 +70,25 @@ namespace SAPGuiAddOn.Tests
             Assert.Equal("23", Property(children[1], "Putty/Port"));
             Assert.Equal("https://msgsrv.example:50500/nwa", Property(children[2], "WebBrowserUrl"));
             Assert.Equal("https://localhost:51214", Property(((ISession[])sessions[1].Properties["Children/Connection"])[0], "WebBrowserUrl"));
+        }
+
+        [Fact]
+        public void ImportsOnlyWhatTheOptionsAskFor()
+        {
+            string ini = LogonIniParserTests.WriteIni();
+            var importer = new SapGuiImporter();
+            var items = new[] { new ImportItem(ini, "Development D12", "D12 on Host localhost", "1") };
+            List<string> dialogs;
+
+            Assert.Null(Answering(f => f.CancelButton.PerformClick(), () => importer.Import("Imported", items), out dialogs));
+            Assert.Null(importer.Import("Imported", new ImportItem[0]));
+
+            Assert.Empty(Answering(Options(options => options.cbSkipSapSessionImport.Checked = true), () => importer.Import("Imported", items), out dialogs));
+            Assert.Equal(2, dialogs.Count);
+
+            ISession[] sessions = Answering(Options(options => options.cbSkipSapSessionImport.Checked = options.cbMc.Checked = true), () => importer.Import("Imported", items), out dialogs);
+            Assert.Equal("http://localhost:51213", Property(sessions.Single(), "WebBrowserUrl"));
+            Assert.Equal(ConnectionKind.EMBEDDEDBROWSER, sessions[0].Kind);
         }
     }
 }
