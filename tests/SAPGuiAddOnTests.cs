@@ -120,7 +120,7 @@ namespace SAPGuiAddOn.Tests
         }
 
         [Fact]
-        public void OpensACustomConnectionWithLogonGroupAndRouter()
+        public void OpensCustomConnectionsBehindARouter()
         {
             var cfg = new SAPGuiConfiguration
             {
@@ -133,6 +133,12 @@ namespace SAPGuiAddOn.Tests
             Assert.Equal(new[] { "-client=100", "-user=user1", "-pw=p w", "-max", "-sid=ABC", "-gui=/H/saprouter/S/3299/M/h1/S/3612/G/PUBLIC" },
                 Open(cfg.ToXml(), f => f.Close(), out dialogs));
             Assert.Empty(dialogs);
+
+            cfg.CustomUseLogonGroup = false;
+            cfg.CustomSystemNr = "30";
+            Assert.Contains("-gui=/H/saprouter/S/3299/H/h1/S/3230", Open(cfg.ToXml(), f => f.Close(), out dialogs));
+            cfg.CustomSapRouterString = null;
+            Assert.Contains("-gui=h1 30", Open(cfg.ToXml(), f => f.Close(), out dialogs));
         }
 
         [Fact]

@@ -181,17 +181,19 @@ namespace www.brinelin.de.SAPGuiAddOn
 
                 StringBuilder sapLogonString = new StringBuilder();
 
-                // The router string is prepended as it is, with no separator before the server
-                // part.
+                // The router string is prepended as it is; the server part follows as the next hop.
                 if (!string.IsNullOrEmpty(config.CustomSapRouterString))
                     sapLogonString.Append(config.CustomSapRouterString);
 
                 // Message-server form: the port is 3600 plus the system number, so "12" gives
                 // /M/host/S/3612/G/group. int.Parse throws on an empty or non-numeric system
-                // number, and that is not caught here. The direct form is "server sysnr", e.g.
-                // "host 00".
+                // number, and that is not caught here. Behind a router the application server is
+                // the hop /H/host/S/port with port 3200 plus the system number; without one the
+                // direct form is "server sysnr", e.g. "host 00".
                 if (config.CustomUseLogonGroup)
                     sapLogonString.AppendFormat(@"/M/{0}/S/{1}/G/{2}", config.CustomServer, 3600 + int.Parse(config.CustomSystemNr), config.CustomLogonGroup);
+                else if (!string.IsNullOrEmpty(config.CustomSapRouterString))
+                    sapLogonString.AppendFormat(@"/H/{0}/S/{1}", config.CustomServer, 3200 + int.Parse(config.CustomSystemNr));
                 else
                     sapLogonString.AppendFormat("{0} {1}", config.CustomServer, config.CustomSystemNr);
 
