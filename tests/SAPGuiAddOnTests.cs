@@ -89,12 +89,16 @@ namespace SAPGuiAddOn.Tests
 
             var editor = (ISessionEditorUserControl)controls;
             Assert.Equal("P11 [PUBLIC] on msgsrv.example", editor.DefaultName);
-            var cfg = SAPGuiConfiguration.FromXml(editor.SaveFromControls());
+            string xml = editor.SaveFromControls();
+            var cfg = SAPGuiConfiguration.FromXml(xml);
             Assert.True(cfg.IsCustomConnection);
             Assert.Equal("5", cfg.CustomSystemNr);
             Assert.Equal("/H/saprouter/S/3299", cfg.CustomSapRouterString);
             Assert.True(cfg.CustomWAN);
             Assert.Equal("p:CN=P11, O=Example", cfg.SncName);
+
+            // Editing it again keeps it a custom connection, with the ini selection it had.
+            Assert.Equal(xml, Editor(xml, SessionAddOnEditMode.Edit).SaveFromControls());
         }
 
         [Fact]

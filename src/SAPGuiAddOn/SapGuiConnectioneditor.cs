@@ -1023,9 +1023,6 @@ namespace www.brinelin.de.SAPGuiAddOn
                 this.tbCustomSystemNo.Text = cfg.CustomSystemNr;
                 this.cbxCustomUseLoadBalancing.Checked= cfg.CustomUseLogonGroup;
                 this.tbCustomLogonGroup.Text = cfg.CustomLogonGroup;
-                // This is set after the custom fields, so the saved flag overrides whatever the
-                // server text change handler set.
-                this.cbxCustomConnection.Checked = cfg.IsCustomConnection;
                 this.cbxCustomWan.Checked = cfg.CustomWAN;
                 this.tbLogonClient.Text = cfg.LogonClient;
                 // The list always starts with "default", "EN" and "DE". A saved language outside
@@ -1051,9 +1048,10 @@ namespace www.brinelin.de.SAPGuiAddOn
                 this.tbConnectionIniFile.Text = cfg.SapLogonIniFile;
                 this.tbSncName.Text = cfg.SncName;
                 this.tbSncOptions.Text = cfg.SncOptions;
-                // In ini mode, the list must be filled before SelectedIndex is restored from the
-                // saved tag. The path is then recorded so the TextChanged handler skips a second
-                // read. A new session has no ini file yet, so there is nothing to restore.
+                // Once the ini file is read (binding its list clears the custom flag), the list must
+                // be filled before SelectedIndex is restored from the saved tag. The path is then
+                // recorded so the TextChanged handler skips a second read. A new session has no ini
+                // file yet, so there is nothing to restore.
                 if (!cbxCustomConnection.Checked && !string.IsNullOrEmpty(cfg.SapLogonIniFile))
                 {
                     this.readIni();
@@ -1065,6 +1063,9 @@ namespace www.brinelin.de.SAPGuiAddOn
                 {
                     this.tabCustomConnection.Focus();
                 }
+                // This is set after the custom fields and the ini selection, so the saved flag
+                // overrides whatever the server text and ini change handlers set.
+                this.cbxCustomConnection.Checked = cfg.IsCustomConnection;
 
             }
             catch (Exception)
