@@ -101,11 +101,20 @@ namespace www.brinelin.de
                 startInfo.UseShellExecute = false;
                 startInfo.CreateNoWindow = true;
 
-                // The form first shows the exact command and arguments used.
+                // The form first shows the exact command and arguments used. A missing executable
+                // (no SAPDestDir, or no niping in the SAP GUI folder) shows a message and no form.
                 niPing.AddString = "Using command:\"" + startInfo.FileName + "\" with Argument:" + startInfo.Arguments;
+                if (!System.IO.File.Exists(startInfo.FileName))
+                {
+                    System.Windows.Forms.MessageBox.Show(String.Format(@"Unable to find niping (Application:{0})", startInfo.FileName));
+                    return null;
+                }
                 niPingProcess = System.Diagnostics.Process.Start(startInfo);
-                string strError = niPingProcess.StandardError.ReadToEnd();
+                // stderr is read in the background while stdout is read here, so neither pipe can
+                // fill up and stop niping.
+                var strErrorRead = niPingProcess.StandardError.ReadToEndAsync();
                 string str = niPingProcess.StandardOutput.ReadToEnd();
+                string strError = strErrorRead.Result;
 
                 niPing.AddString=str;
                 niPing.AddString=strError;
@@ -113,6 +122,7 @@ namespace www.brinelin.de
                 // Both streams have already been read to their end here, so this waits at most one
                 // more second for the exit.
                 niPingProcess.WaitForExit(1000);
+                niPingProcess.Dispose();
 
                 ToolExecuteResult result = new ToolExecuteResult(niPing);
 
