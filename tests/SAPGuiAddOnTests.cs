@@ -83,7 +83,11 @@ namespace SAPGuiAddOn.Tests
         public void EditorCopiesAnIniEntryIntoACustomConnection()
         {
             var controls = (Control)Editor(null, SessionAddOnEditMode.Add);
-            Find<TextBox>(controls, "tbConnectionIniFile").Text = LogonIniParserTests.WriteIni();
+            string ini = LogonIniParserTests.WriteIni();
+            List<string> messages;
+            // Typed key by key: the path is read once it names the file, with no message before.
+            Answering(f => f.Close(), () => { for (int n = 1; n <= ini.Length; n++) Find<TextBox>(controls, "tbConnectionIniFile").Text = ini.Substring(0, n); return 0; }, out messages);
+            Assert.Empty(messages);
             Find<ComboBox>(controls, "cbxConnection").SelectedIndex = 0;
             Find<Button>(controls, "btnIniToCust").PerformClick();
 
@@ -163,6 +167,10 @@ namespace SAPGuiAddOn.Tests
             Assert.Equal("Development D12", new AddOn().GetHost(xml));
             Assert.Equal(new[] { "-INI_FILE=" + ini, "-sysname=Development D12" }, Open(xml, f => f.Close(), out dialogs));
             Assert.Empty(dialogs);
+
+            // A session whose entry is no longer in the ini still loads into the editor.
+            editor = Editor(new SAPGuiConfiguration { SapLogonIniFile = ini, SapConnectionTag = 5 }.ToXml(), SessionAddOnEditMode.Edit);
+            Assert.Equal(ini, SAPGuiConfiguration.FromXml(editor.SaveFromControls()).SapLogonIniFile);
         }
 
         [Fact]

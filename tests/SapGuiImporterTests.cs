@@ -68,7 +68,7 @@ namespace SAPGuiAddOn.Tests
             Assert.Equal("msgsrv.example", children[1].Host);
             Assert.Equal("Telnet", Property(children[1], "Putty/ProtocolType"));
             Assert.Equal("23", Property(children[1], "Putty/Port"));
-            Assert.Equal("https://msgsrv.example:50500/nwa", Property(children[2], "WebBrowserUrl"));
+            Assert.Equal("https://msgsrv.example:50501/nwa", Property(children[2], "WebBrowserUrl"));
             Assert.Equal("https://localhost:51214", Property(((ISession[])sessions[1].Properties["Children/Connection"])[0], "WebBrowserUrl"));
         }
 

@@ -216,7 +216,7 @@ namespace www.brinelin.de.SAPGuiAddOn
                     // starts nothing.
                     if (sysname != config.SapLogonConnectionInternalName)
                     {
-                        FormSaplogoniniChanged FormSaplogoniniChanged = new FormSaplogoniniChanged();
+                        using FormSaplogoniniChanged FormSaplogoniniChanged = new FormSaplogoniniChanged();
                         FormSaplogoniniChanged.lblNameNew.Text = sysname;
                         FormSaplogoniniChanged.lblNameOld.Text = config.SapLogonConnectionInternalName;
 

@@ -895,13 +895,14 @@ namespace www.brinelin.de.SAPGuiAddOn
             ofi.DereferenceLinks = true;
 
             
-            // A default path is filled in so GetDirectoryName has a directory to start from. This
-            // assignment also raises TextChanged.
-            if (string.IsNullOrEmpty( this.tbConnectionIniFile.Text))
+            // With no path yet, the dialog starts from the default path's folder. The text box
+            // stays empty, so cancelling the dialog leaves no path behind.
+            string iniFile = this.tbConnectionIniFile.Text;
+            if (string.IsNullOrEmpty(iniFile))
             {
-                this.tbConnectionIniFile.Text = defaultLogonInifile;
+                iniFile = defaultLogonInifile;
             }
-            ofi.InitialDirectory = System.IO.Path.GetDirectoryName(this.tbConnectionIniFile.Text);
+            ofi.InitialDirectory = System.IO.Path.GetDirectoryName(iniFile);
             ofi.AddExtension = true;
             ofi.FileName = "saplogon.ini";
             ofi.Filter = "saplogon.ini (*.ini)|*.ini|All files (*.*)|*.*";
@@ -1031,7 +1032,7 @@ namespace www.brinelin.de.SAPGuiAddOn
                 values.Add("default");
                 values.Add("EN");
                 values.Add("DE");
-                if (!string.IsNullOrEmpty(cfg.LogonLanguage) && cfg.LogonLanguage != "EN" && cfg.LogonLanguage != "DE")
+                if (!string.IsNullOrEmpty(cfg.LogonLanguage) && cfg.LogonLanguage != "default" && cfg.LogonLanguage != "EN" && cfg.LogonLanguage != "DE")
                     values.Add(cfg.LogonLanguage);
                 this.cbxLoginLanguage.DataSource = values;
                 if (!string.IsNullOrEmpty(cfg.LogonLanguage))
@@ -1040,7 +1041,7 @@ namespace www.brinelin.de.SAPGuiAddOn
                     this.cbxLoginLanguage.SelectedItem= cfg.LogonLanguage;
                 }
                 this.tbLogonPassword.Text = cfg.LogonPassword;
-                this.cbxLogonTracelevel.SelectedText = cfg.LogonTracelevel;
+                this.cbxLogonTracelevel.Text = cfg.LogonTracelevel;
                 this.tbLogonUsername.Text = cfg.LogonUserName;
                 this.cbxLogonMaxgui.Checked = cfg.MaximizeGui;
                 this.cbxConnection.SelectedText= cfg.SapConnectionName;
@@ -1051,11 +1052,13 @@ namespace www.brinelin.de.SAPGuiAddOn
                 // Once the ini file is read (binding its list clears the custom flag), the list must
                 // be filled before SelectedIndex is restored from the saved tag. The path is then
                 // recorded so the TextChanged handler skips a second read. A new session has no ini
-                // file yet, so there is nothing to restore.
+                // file yet, so there is nothing to restore, and a tag past the entries the file
+                // still has (or could not be read for) is not restored.
                 if (!cbxCustomConnection.Checked && !string.IsNullOrEmpty(cfg.SapLogonIniFile))
                 {
                     this.readIni();
-                    this.cbxConnection.SelectedIndex = cfg.SapConnectionTag;
+                    if (cfg.SapConnectionTag < this.cbxConnection.Items.Count)
+                        this.cbxConnection.SelectedIndex = cfg.SapConnectionTag;
                     this.currentIniFile = this.tbConnectionIniFile.Text;
                     this.tabConnection.Focus();
                 }
@@ -1170,8 +1173,9 @@ namespace www.brinelin.de.SAPGuiAddOn
             if (!string.IsNullOrEmpty(this.tbConnectionIniFile.Text))
             {
                 // A path equal to the one recorded after the last load is not read again. This
-                // avoids rebuilding the combo list when the same path is assigned.
-                if (tbConnectionIniFile.Text != this.currentIniFile)
+                // avoids rebuilding the combo list when the same path is assigned. A path that names
+                // no file yet, as while it is typed, is not read either.
+                if (tbConnectionIniFile.Text != this.currentIniFile && System.IO.File.Exists(tbConnectionIniFile.Text))
                 {
                     this.readIni();
                 }

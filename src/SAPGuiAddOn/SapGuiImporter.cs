@@ -25,7 +25,7 @@ namespace www.brinelin.de.SAPGuiAddOn
                 return null;
             }
 
-            FormSapLogonImportExtender frmImportExt = new FormSapLogonImportExtender();
+            using FormSapLogonImportExtender frmImportExt = new FormSapLogonImportExtender();
             var list = new List<ISession>();
 
             var result = frmImportExt.ShowDialog();
@@ -398,7 +398,8 @@ namespace www.brinelin.de.SAPGuiAddOn
 
         private static string getJ2eeUrl(int saplogonInientryNr, FormSapLogonImportExtender f, LogonIniParser l)
         {
-            string url = string.Format("{0}{1}:5{2}00", getUrlProtocol(f), l.GetPingableHostname(saplogonInientryNr), l.Get2DigitSysNr(saplogonInientryNr));
+            // The J2EE port is 5<system number>00 for http and 5<system number>01 for https.
+            string url = string.Format("{0}{1}:5{2}0{3}", getUrlProtocol(f), l.GetPingableHostname(saplogonInientryNr), l.Get2DigitSysNr(saplogonInientryNr), f.cbJ2eeHttps.Checked ? 1 : 0);
             return url;
         }
 
