@@ -104,7 +104,7 @@ namespace www.brinelin.de.SAPGuiAddOn
             SAPGuiConfiguration sapGuiConfiguration = new SAPGuiConfiguration();
 
             ISession rdmSapGuiSession = AddOnServices.CreateSession(importSapSession.Name, importSapSession.Host, ConnectionKind.CUSTOM);
-            rdmSapGuiSession.SetProperty(null, "ConnectionSubType", "3230038c-ff09-4191-aca1-2b404a100f4b");
+            rdmSapGuiSession.SetProperty(null, "ConnectionSubType", SAPGuiAddOn.ADDON_ID);
             rdmSapGuiSession.SetProperty("AddOn", "AddOnDescription", " SAP GUI Connection AddOn");
             rdmSapGuiSession.SetProperty("AddOn", "AddOnVersion", System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
             rdmSapGuiSession.Group = currentGroup;
@@ -169,10 +169,7 @@ namespace www.brinelin.de.SAPGuiAddOn
                 // created.
                 if (rdmChilds.Count > 0)
                 {
-                    foreach (ISession childRdmSession in rdmChilds)
-                    {
-                        rdmSapGuiSession.SetProperty("Children", "Connection", rdmChilds.ToArray());
-                    }
+                    rdmSapGuiSession.SetProperty("Children", "Connection", rdmChilds.ToArray());
                 }
             }
             return rdmSapGuiSession;
@@ -183,41 +180,41 @@ namespace www.brinelin.de.SAPGuiAddOn
         /// SID "P11" gives "p11adm" and "orap11". A specific user is skipped when its name box is
         /// blank.
         /// </summary>
-        private static List<ISession> doImportOSSession(string currentGroup, FormSapLogonImportExtender frmImportExt, ImportItem importUnixSession, LogonIniParser parser)
+        private static List<ISession> doImportOSSession(string currentGroup, FormSapLogonImportExtender frmImportExt, ImportItem importSapSession, LogonIniParser parser)
         {
-            int saplogonIniNr = int.Parse(importUnixSession.Tag) + 1;
+            int saplogonIniNr = int.Parse(importSapSession.Tag) + 1;
             var listOs = new List<ISession>();
 
-            if (frmImportExt.cbOsSshRoot.Checked) listOs.Add(doImportOSsshSession(currentGroup, frmImportExt, importUnixSession, parser, saplogonIniNr, "root"));
+            if (frmImportExt.cbOsSshRoot.Checked) listOs.Add(doImportOSsshSession(currentGroup, frmImportExt, importSapSession, parser, saplogonIniNr, "root"));
             if (frmImportExt.cbOsSshSidadm.Checked)
             {
                 String sidadm = parser.GetSectionKey(LogonIniParser.sectionSID, saplogonIniNr).ToLower() + "adm";
-                listOs.Add(doImportOSsshSession(currentGroup, frmImportExt, importUnixSession, parser, saplogonIniNr, sidadm));
+                listOs.Add(doImportOSsshSession(currentGroup, frmImportExt, importSapSession, parser, saplogonIniNr, sidadm));
             }
             if (frmImportExt.cbOsSshOrasid.Checked)
             {
                 String ora = "ora" + parser.GetSectionKey(LogonIniParser.sectionSID, saplogonIniNr).ToLower();
-                listOs.Add(doImportOSsshSession(currentGroup, frmImportExt, importUnixSession, parser, saplogonIniNr, ora));
+                listOs.Add(doImportOSsshSession(currentGroup, frmImportExt, importSapSession, parser, saplogonIniNr, ora));
             }
             if (frmImportExt.cbOsSshSpecific.Checked && !(string.IsNullOrEmpty(frmImportExt.tbOsSpecificName.Text)))
-                listOs.Add(doImportOSsshSession(currentGroup, frmImportExt, importUnixSession, parser, saplogonIniNr, frmImportExt.tbOsSpecificName.Text));
+                listOs.Add(doImportOSsshSession(currentGroup, frmImportExt, importSapSession, parser, saplogonIniNr, frmImportExt.tbOsSpecificName.Text));
             if (frmImportExt.cbOsRdpSidadm.Checked)
             {
                 String sidadm = parser.GetSectionKey(LogonIniParser.sectionSID, saplogonIniNr).ToLower() + "adm";
-                listOs.Add(doImportOSrdpSession(currentGroup, frmImportExt, importUnixSession, parser, saplogonIniNr, sidadm));
+                listOs.Add(doImportOSrdpSession(currentGroup, frmImportExt, importSapSession, parser, saplogonIniNr, sidadm));
             }
-            if (frmImportExt.cbOsRdpAdministrator.Checked) listOs.Add(doImportOSrdpSession(currentGroup, frmImportExt, importUnixSession, parser, saplogonIniNr, "administrator"));
+            if (frmImportExt.cbOsRdpAdministrator.Checked) listOs.Add(doImportOSrdpSession(currentGroup, frmImportExt, importSapSession, parser, saplogonIniNr, "administrator"));
             if (frmImportExt.cbOsRdpSpecific.Checked && !(string.IsNullOrEmpty(frmImportExt.tbOsRdpSpecificname.Text)))
-                listOs.Add(doImportOSrdpSession(currentGroup, frmImportExt, importUnixSession, parser, saplogonIniNr, frmImportExt.tbOsRdpSpecificname.Text));
+                listOs.Add(doImportOSrdpSession(currentGroup, frmImportExt, importSapSession, parser, saplogonIniNr, frmImportExt.tbOsRdpSpecificname.Text));
 
             return listOs;
         }
 
-        private static ISession doImportOSsshSession(string currentGroup, FormSapLogonImportExtender frmImportExt, ImportItem importUnixSession, LogonIniParser parser, int iniEntry, string user)
+        private static ISession doImportOSsshSession(string currentGroup, FormSapLogonImportExtender frmImportExt, ImportItem importSapSession, LogonIniParser parser, int iniEntry, string user)
         {
             // The session is named "<entry name> with <user>", and the host comes from the
             // parser's pingable host name for the entry.
-            ISession puttyOs = AddOnServices.CreateSession(importUnixSession.Name + " with " + user, parser.GetPingableHostname(iniEntry), ConnectionKind.PUTTY);
+            ISession puttyOs = AddOnServices.CreateSession(importSapSession.Name + " with " + user, parser.GetPingableHostname(iniEntry), ConnectionKind.PUTTY);
             puttyOs.Group = currentGroup;
             puttyOs.SetProperty("Putty", "ProtocolType", getOsPuttyProtocol(frmImportExt));
             puttyOs.SetProperty("Putty", "Port", getOsPuttyProtocolPort(frmImportExt));
@@ -233,9 +230,9 @@ namespace www.brinelin.de.SAPGuiAddOn
             return puttyOs;
         }
 
-        private static ISession doImportOSrdpSession(string currentGroup, FormSapLogonImportExtender frmImportExt, ImportItem importUnixSession, LogonIniParser parser, int iniEntry, string user)
+        private static ISession doImportOSrdpSession(string currentGroup, FormSapLogonImportExtender frmImportExt, ImportItem importSapSession, LogonIniParser parser, int iniEntry, string user)
         {
-            ISession rdpOs = AddOnServices.CreateSession(importUnixSession.Name + " with " + user, parser.GetPingableHostname(iniEntry), ConnectionKind.RDP);
+            ISession rdpOs = AddOnServices.CreateSession(importSapSession.Name + " with " + user, parser.GetPingableHostname(iniEntry), ConnectionKind.RDP);
             rdpOs.Group = currentGroup;
             rdpOs.SetProperty("RDP", "UserName", user);
             // The user name is written both to the RDP section and to the top-level session
@@ -279,74 +276,74 @@ namespace www.brinelin.de.SAPGuiAddOn
         }
 
 
-        private static List<ISession> doImportJ2eeSession(string currentGroup, FormSapLogonImportExtender frmImportExt, ImportItem importUnixSession, LogonIniParser parser)
+        private static List<ISession> doImportJ2eeSession(string currentGroup, FormSapLogonImportExtender frmImportExt, ImportItem importSapSession, LogonIniParser parser)
         {
-            var listJavasss = new List<ISession>();
+            var listJ2ee = new List<ISession>();
             ISession j2eeSession;
-            int saplogonIniNr = int.Parse(importUnixSession.Tag) + 1;
+            int saplogonIniNr = int.Parse(importSapSession.Tag) + 1;
             if (!(frmImportExt.cbJ2eeOnlyDirectLinks.Checked))
             {
-                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importUnixSession.Name + " - J2EE Stack", "SAP J2EE Stack", "");
-                listJavasss.Add(j2eeSession);
+                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - J2EE Stack", "SAP J2EE Stack", "");
+                listJ2ee.Add(j2eeSession);
             }
             if (frmImportExt.cbJ2eeNwa.Checked)
             {
-                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importUnixSession.Name + " - Netwaver Administrator", "SAP J2EE NWA", "/nwa");
-                listJavasss.Add(j2eeSession);
+                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - Netwaver Administrator", "SAP J2EE NWA", "/nwa");
+                listJ2ee.Add(j2eeSession);
             }
             if (frmImportExt.cbJ2eePiDir.Checked)
             {
-                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importUnixSession.Name + " - DIR", "SAP DIR", "/dir");
-                listJavasss.Add(j2eeSession);
+                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - DIR", "SAP DIR", "/dir");
+                listJ2ee.Add(j2eeSession);
             }
             if (frmImportExt.cbJ2eePortal.Checked)
             {
-                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importUnixSession.Name + " - Portal", "SAP Portal", "/irj");
-                listJavasss.Add(j2eeSession);
+                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - Portal", "SAP Portal", "/irj");
+                listJ2ee.Add(j2eeSession);
             }
             if (frmImportExt.cbJ2eeUme.Checked)
             {
-                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importUnixSession.Name + " - UME", "SAP J2EE User Administration", "/ume");
-                listJavasss.Add(j2eeSession);
+                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - UME", "SAP J2EE User Administration", "/ume");
+                listJ2ee.Add(j2eeSession);
             }
             if (frmImportExt.cbJ2eeRep.Checked)
             {
-                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importUnixSession.Name + " - PI - REP", "SAP PI REP", "/rep");
-                listJavasss.Add(j2eeSession);
+                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - PI - REP", "SAP PI REP", "/rep");
+                listJ2ee.Add(j2eeSession);
             }
             if (frmImportExt.cbJ2eeRwb.Checked)
             {
-                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importUnixSession.Name + " - PI - RWB", "SAP PI Runtime Workbench", "/rwb");
-                listJavasss.Add(j2eeSession);
+                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - PI - RWB", "SAP PI Runtime Workbench", "/rwb");
+                listJ2ee.Add(j2eeSession);
             }
             if (frmImportExt.cbJ2eeSr.Checked)
             {
-                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importUnixSession.Name + " - PI - SR", "SAP PI Service Registry / Repository", "/sr");
-                listJavasss.Add(j2eeSession);
+                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - PI - SR", "SAP PI Service Registry / Repository", "/sr");
+                listJ2ee.Add(j2eeSession);
             }
             if (frmImportExt.cbJ2eeSld.Checked)
             {
-                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importUnixSession.Name + " - SLD", "SAP System Landscape Directory", "/sld");
-                listJavasss.Add(j2eeSession);
+                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - SLD", "SAP System Landscape Directory", "/sld");
+                listJ2ee.Add(j2eeSession);
             }
             if (frmImportExt.cbJ2eeDefined.Checked)
             {
                 // The user-defined text serves as name suffix, description and path. For example,
                 // "abc" gives the path "/abc".
-                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importUnixSession.Name + " " + frmImportExt.tbJ2eeDefined.Text, frmImportExt.tbJ2eeDefined.Text, "/" + frmImportExt.tbJ2eeDefined.Text);
-                listJavasss.Add(j2eeSession);
+                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " " + frmImportExt.tbJ2eeDefined.Text, frmImportExt.tbJ2eeDefined.Text, "/" + frmImportExt.tbJ2eeDefined.Text);
+                listJ2ee.Add(j2eeSession);
             }
             if (frmImportExt.cbJ2eeTelnet.Checked)
             {
                 // The J2EE telnet session sets only the protocol and host. No port is written.
-                ISession puttyTelnet = AddOnServices.CreateSession(importUnixSession.Name + " J2EE Telnet", parser.GetPingableHostname(saplogonIniNr), ConnectionKind.PUTTY);
+                ISession puttyTelnet = AddOnServices.CreateSession(importSapSession.Name + " J2EE Telnet", parser.GetPingableHostname(saplogonIniNr), ConnectionKind.PUTTY);
                 puttyTelnet.Group = currentGroup;
                 puttyTelnet.SetProperty("Putty", "ProtocolType", "Telnet");
                 puttyTelnet.SetProperty("Putty", "Host", parser.GetPingableHostname(saplogonIniNr));
                 puttyTelnet.Description = frmImportExt.tbDescription.Text + Environment.NewLine + frmImportExt.tbJ2eeDescription.Text;
-                listJavasss.Add(puttyTelnet);
+                listJ2ee.Add(puttyTelnet);
             }
-            return listJavasss;
+            return listJ2ee;
         }
 
 
@@ -372,7 +369,7 @@ namespace www.brinelin.de.SAPGuiAddOn
             embeddedSapMC.Group = currentGroup;
             embeddedSapMC.OpenEmbedded = false;
             embeddedSapMC.Description = frmImportExt.tbDescription.Text + Environment.NewLine + "SAP Management Console";
-            string mcurl = string.Empty;
+            string mcurl;
             // The port is built from the two-digit system number. System number 00 gives 50014
             // with https and 50013 with http.
             if (frmImportExt.cbJ2eeHttps.Checked)
@@ -399,8 +396,7 @@ namespace www.brinelin.de.SAPGuiAddOn
         private static string getJ2eeUrl(int saplogonInientryNr, FormSapLogonImportExtender f, LogonIniParser l)
         {
             // The J2EE port is 5<system number>00 for http and 5<system number>01 for https.
-            string url = string.Format("{0}{1}:5{2}0{3}", getUrlProtocol(f), l.GetPingableHostname(saplogonInientryNr), l.Get2DigitSysNr(saplogonInientryNr), f.cbJ2eeHttps.Checked ? 1 : 0);
-            return url;
+            return string.Format("{0}{1}:5{2}0{3}", getUrlProtocol(f), l.GetPingableHostname(saplogonInientryNr), l.Get2DigitSysNr(saplogonInientryNr), f.cbJ2eeHttps.Checked ? 1 : 0);
         }
 
 
@@ -430,7 +426,7 @@ namespace www.brinelin.de.SAPGuiAddOn
             // Keeps the folder including the trailing backslash: @"c:\windows\saplogon.ini" gives
             // @"c:\windows\".
             int lastStrOccurance = logonIniFile.LastIndexOf(@"\");
-            sapLogonIniOpenDlg.InitialDirectory = logonIniFile.Substring(0, lastStrOccurance + 1); ;
+            sapLogonIniOpenDlg.InitialDirectory = logonIniFile.Substring(0, lastStrOccurance + 1);
             sapLogonIniOpenDlg.AddExtension = true;
             sapLogonIniOpenDlg.AutoUpgradeEnabled = true;
             sapLogonIniOpenDlg.FileName = "saplogon.ini";
