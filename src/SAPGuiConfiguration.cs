@@ -93,10 +93,10 @@ namespace www.brinelin.de
         public string LogonPassword
         {
             // Only EncryptedPassword is serialized, because of XmlIgnore. Reading decrypts on each
-            // access. Setting encrypts with a fixed key string that matches the ConnectionSubType
-            // value used for the GUI session.
-            get { return AddOnServices.Decrypt(EncryptedPassword, "3230038c-ff09-4191-aca1-2b404a100f4b"); }
-            set { EncryptedPassword = AddOnServices.Encrypt(value, "3230038c-ff09-4191-aca1-2b404a100f4b"); }
+            // access. Setting encrypts with the GUI add-on's id as the key, which is also the
+            // ConnectionSubType of its sessions.
+            get { return AddOnServices.Decrypt(EncryptedPassword, SAPGuiAddOn.SAPGuiAddOn.ADDON_ID); }
+            set { EncryptedPassword = AddOnServices.Encrypt(value, SAPGuiAddOn.SAPGuiAddOn.ADDON_ID); }
         }
 
         /// <summary>

@@ -13,7 +13,7 @@ namespace www.brinelin.de
         /// </summary>
         public class SapNipingAddOn : BaseSessionToolAddOn
         {
-            private const string APPLICATION_NAME = "SAP Frontend Server (SAP GUI)";
+            private const string APPLICATION_NAME = SAPGuiAddOn.SAPGuiAddOn.ADDON_NAME;
             public override string AddOnDescription
             {
                 get { return "SAP NIPing AddOn"; }
