@@ -57,11 +57,10 @@ namespace www.brinelin.de
 
         public String GetTextStringFromKey(int entryKey)
         {
-            String entry = string.Format("{0} with {1} on Host {2}",
+            return string.Format("{0} with {1} on Host {2}",
                     GetSectionKey(LogonIniParser.sectionSID, entryKey),
                     GetSectionKey(LogonIniParser.sectionDatabase, entryKey),
                     GetSectionKey(LogonIniParser.sectionServer, entryKey));
-            return entry;
         }
 
         /// <summary>
@@ -70,16 +69,14 @@ namespace www.brinelin.de
         /// </summary>
         public String GetSysnameFromKey(int entryKey)
         {
-            String entry = string.Format("{0} [{1}]",
+            return string.Format("{0} [{1}]",
                     GetSectionKey(LogonIniParser.sectionSID, entryKey),
                     GetSectionKey(LogonIniParser.sectionServer, entryKey));
-            return entry;
         }
 
         public String GetDescFromKey(int entryKey)
         {
-            String entry = GetSectionKey(LogonIniParser.sectionDescription, entryKey);
-            return entry;
+            return GetSectionKey(LogonIniParser.sectionDescription, entryKey);
         }
 
         /// <summary>
@@ -88,14 +85,7 @@ namespace www.brinelin.de
         /// </summary>
         public String GetSectionKey(String section, int entryKey)
         {
-            try
-            {
-                return GetSetting(section, String.Format("Item{0:D}", entryKey));
-            }
-            catch (Exception ex)
-            {
-                throw ex;
-            }
+            return GetSetting(section, String.Format("Item{0:D}", entryKey));
         }
 
 
