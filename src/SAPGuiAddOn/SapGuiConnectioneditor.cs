@@ -43,7 +43,7 @@ namespace www.brinelin.de.SAPGuiAddOn
         System.Windows.Forms.MaskedTextBox tbLogonClient;
         System.Windows.Forms.TextBox tbLogonPassword;
         System.Windows.Forms.TextBox tbLogonUsername;
-        System.Windows.Forms.Label lblLogonClien;
+        System.Windows.Forms.Label lblLogonClient;
         System.Windows.Forms.Label lblLogonPwd;
         System.Windows.Forms.Label lblUser;
         System.Windows.Forms.Label lblLanguage;
@@ -76,7 +76,7 @@ namespace www.brinelin.de.SAPGuiAddOn
         System.Windows.Forms.TabPage tabConnection;
         System.Windows.Forms.PictureBox pbLogo;
         System.Windows.Forms.ComboBox cbxConnection;
-        System.Windows.Forms.Label lblSapConnetion;
+        System.Windows.Forms.Label lblSapConnection;
         System.Windows.Forms.Button btnSelectIniFile;
         System.Windows.Forms.Label lblSapIniFile;
         System.Windows.Forms.PictureBox pbLogoCC;
@@ -96,7 +96,7 @@ namespace www.brinelin.de.SAPGuiAddOn
         System.Windows.Forms.TextBox tbConnectionInternalName;
 
 
-        protected override void Dispose(System.Boolean disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
             {
@@ -145,7 +145,7 @@ namespace www.brinelin.de.SAPGuiAddOn
             this.tc1 = new System.Windows.Forms.TabControl();
             this.tabConnection = new System.Windows.Forms.TabPage();
             this.tbConnectionInternalName = new System.Windows.Forms.TextBox();
-            this.lblSapConnetion = new System.Windows.Forms.Label();
+            this.lblSapConnection = new System.Windows.Forms.Label();
             this.lblSapIniFile = new System.Windows.Forms.Label();
             this.tabCustomConnection = new System.Windows.Forms.TabPage();
             this.panelCustomConnection = new System.Windows.Forms.Panel();
@@ -158,7 +158,7 @@ namespace www.brinelin.de.SAPGuiAddOn
             this.panelLogon = new System.Windows.Forms.Panel();
             this.lblTracelevel = new System.Windows.Forms.Label();
             this.lblLanguage = new System.Windows.Forms.Label();
-            this.lblLogonClien = new System.Windows.Forms.Label();
+            this.lblLogonClient = new System.Windows.Forms.Label();
             this.lblLogonPwd = new System.Windows.Forms.Label();
             this.lblUser = new System.Windows.Forms.Label();
             this.tabAutomation = new System.Windows.Forms.TabPage();
@@ -560,7 +560,7 @@ namespace www.brinelin.de.SAPGuiAddOn
             this.tabConnection.Controls.Add(this.tbConnectionTag);
             this.tabConnection.Controls.Add(this.pbLogo);
             this.tabConnection.Controls.Add(this.cbxConnection);
-            this.tabConnection.Controls.Add(this.lblSapConnetion);
+            this.tabConnection.Controls.Add(this.lblSapConnection);
             this.tabConnection.Controls.Add(this.btnSelectIniFile);
             this.tabConnection.Controls.Add(this.lblSapIniFile);
             this.tabConnection.Location = new System.Drawing.Point(4, 22);
@@ -580,14 +580,14 @@ namespace www.brinelin.de.SAPGuiAddOn
             this.tbConnectionInternalName.TabIndex = 13;
             this.tbConnectionInternalName.Visible = false;
             // 
-            // lblSapConnetion
+            // lblSapConnection
             // 
-            this.lblSapConnetion.AutoSize = true;
-            this.lblSapConnetion.Location = new System.Drawing.Point(69, 44);
-            this.lblSapConnetion.Name = "lblSapConnetion";
-            this.lblSapConnetion.Size = new System.Drawing.Size(64, 13);
-            this.lblSapConnetion.TabIndex = 3;
-            this.lblSapConnetion.Text = "Connection:";
+            this.lblSapConnection.AutoSize = true;
+            this.lblSapConnection.Location = new System.Drawing.Point(69, 44);
+            this.lblSapConnection.Name = "lblSapConnection";
+            this.lblSapConnection.Size = new System.Drawing.Size(64, 13);
+            this.lblSapConnection.TabIndex = 3;
+            this.lblSapConnection.Text = "Connection:";
             // 
             // lblSapIniFile
             // 
@@ -700,7 +700,7 @@ namespace www.brinelin.de.SAPGuiAddOn
             this.panelLogon.Controls.Add(this.tbLogonClient);
             this.panelLogon.Controls.Add(this.tbLogonPassword);
             this.panelLogon.Controls.Add(this.tbLogonUsername);
-            this.panelLogon.Controls.Add(this.lblLogonClien);
+            this.panelLogon.Controls.Add(this.lblLogonClient);
             this.panelLogon.Controls.Add(this.lblLogonPwd);
             this.panelLogon.Controls.Add(this.lblUser);
             this.panelLogon.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -727,15 +727,15 @@ namespace www.brinelin.de.SAPGuiAddOn
             this.lblLanguage.TabIndex = 7;
             this.lblLanguage.Text = "Language";
             // 
-            // lblLogonClien
+            // lblLogonClient
             // 
-            this.lblLogonClien.AccessibleRole = System.Windows.Forms.AccessibleRole.None;
-            this.lblLogonClien.AutoSize = true;
-            this.lblLogonClien.Location = new System.Drawing.Point(60, 9);
-            this.lblLogonClien.Name = "lblLogonClien";
-            this.lblLogonClien.Size = new System.Drawing.Size(33, 13);
-            this.lblLogonClien.TabIndex = 0;
-            this.lblLogonClien.Text = "Client";
+            this.lblLogonClient.AccessibleRole = System.Windows.Forms.AccessibleRole.None;
+            this.lblLogonClient.AutoSize = true;
+            this.lblLogonClient.Location = new System.Drawing.Point(60, 9);
+            this.lblLogonClient.Name = "lblLogonClient";
+            this.lblLogonClient.Size = new System.Drawing.Size(33, 13);
+            this.lblLogonClient.TabIndex = 0;
+            this.lblLogonClient.Text = "Client";
             // 
             // lblLogonPwd
             // 
@@ -1008,75 +1008,65 @@ namespace www.brinelin.de.SAPGuiAddOn
 
         void ISessionEditorUserControl.LoadInControls(string Xml, SessionAddOnEditMode aMode)
         {
-            try
+            this.fMode = aMode;
+            var cfg = SAPGuiConfiguration.FromXml(Xml);
+            this.tbAutomationCommand.Text = cfg.AutomationCommand;
+            this.tbAutomationTitle.Text = cfg.AutomationTitle;
+            if (!string.IsNullOrEmpty(cfg.AutomationType))
             {
-                this.fMode = aMode;
-                var cfg = SAPGuiConfiguration.FromXml(Xml);
-                this.tbAutomationCommand.Text = cfg.AutomationCommand;
-                this.tbAutomationTitle.Text = cfg.AutomationTitle;
-                if (!string.IsNullOrEmpty(cfg.AutomationType))
-                {
-                    this.cbxAutomationType.SelectedItem = cfg.AutomationType;
-                }
-                this.tbCustomSapRouter.Text = cfg.CustomSapRouterString;
-                this.tbCustomServer.Text = cfg.CustomServer;
-                this.tbCustomSID.Text = cfg.CustomSID;
-                this.tbCustomSystemNo.Text = cfg.CustomSystemNr;
-                this.cbxCustomUseLoadBalancing.Checked= cfg.CustomUseLogonGroup;
-                this.tbCustomLogonGroup.Text = cfg.CustomLogonGroup;
-                this.cbxCustomWan.Checked = cfg.CustomWAN;
-                this.tbLogonClient.Text = cfg.LogonClient;
-                // The list always starts with "default", "EN" and "DE". A saved language outside
-                // these is added as a fourth item so SelectedItem can find it.
-                var values = new ArrayList();
-                values.Add("default");
-                values.Add("EN");
-                values.Add("DE");
-                if (!string.IsNullOrEmpty(cfg.LogonLanguage) && cfg.LogonLanguage != "default" && cfg.LogonLanguage != "EN" && cfg.LogonLanguage != "DE")
-                    values.Add(cfg.LogonLanguage);
-                this.cbxLoginLanguage.DataSource = values;
-                if (!string.IsNullOrEmpty(cfg.LogonLanguage))
-                {
-                    
-                    this.cbxLoginLanguage.SelectedItem= cfg.LogonLanguage;
-                }
-                this.tbLogonPassword.Text = cfg.LogonPassword;
-                this.cbxLogonTracelevel.Text = cfg.LogonTracelevel;
-                this.tbLogonUsername.Text = cfg.LogonUserName;
-                this.cbxLogonMaxgui.Checked = cfg.MaximizeGui;
-                this.cbxConnection.SelectedText= cfg.SapConnectionName;
-                this.tbConnectionTag.Text= cfg.SapConnectionTag.ToString();
-                this.tbConnectionIniFile.Text = cfg.SapLogonIniFile;
-                this.tbSncName.Text = cfg.SncName;
-                this.tbSncOptions.Text = cfg.SncOptions;
-                // Once the ini file is read (binding its list clears the custom flag), the list must
-                // be filled before SelectedIndex is restored from the saved tag. The path is then
-                // recorded so the TextChanged handler skips a second read. A new session has no ini
-                // file yet, so there is nothing to restore, and a tag past the entries the file
-                // still has (or could not be read for) is not restored.
-                if (!cbxCustomConnection.Checked && !string.IsNullOrEmpty(cfg.SapLogonIniFile))
-                {
-                    this.readIni();
-                    if (cfg.SapConnectionTag < this.cbxConnection.Items.Count)
-                        this.cbxConnection.SelectedIndex = cfg.SapConnectionTag;
-                    this.currentIniFile = this.tbConnectionIniFile.Text;
-                    this.tabConnection.Focus();
-                }
-                else
-                {
-                    this.tabCustomConnection.Focus();
-                }
-                // This is set after the custom fields and the ini selection, so the saved flag
-                // overrides whatever the server text and ini change handlers set.
-                this.cbxCustomConnection.Checked = cfg.IsCustomConnection;
-
+                this.cbxAutomationType.SelectedItem = cfg.AutomationType;
             }
-            catch (Exception)
+            this.tbCustomSapRouter.Text = cfg.CustomSapRouterString;
+            this.tbCustomServer.Text = cfg.CustomServer;
+            this.tbCustomSID.Text = cfg.CustomSID;
+            this.tbCustomSystemNo.Text = cfg.CustomSystemNr;
+            this.cbxCustomUseLoadBalancing.Checked= cfg.CustomUseLogonGroup;
+            this.tbCustomLogonGroup.Text = cfg.CustomLogonGroup;
+            this.cbxCustomWan.Checked = cfg.CustomWAN;
+            this.tbLogonClient.Text = cfg.LogonClient;
+            // The list always starts with "default", "EN" and "DE". A saved language outside
+            // these is added as a fourth item so SelectedItem can find it.
+            var values = new ArrayList();
+            values.Add("default");
+            values.Add("EN");
+            values.Add("DE");
+            if (!string.IsNullOrEmpty(cfg.LogonLanguage) && cfg.LogonLanguage != "default" && cfg.LogonLanguage != "EN" && cfg.LogonLanguage != "DE")
+                values.Add(cfg.LogonLanguage);
+            this.cbxLoginLanguage.DataSource = values;
+            if (!string.IsNullOrEmpty(cfg.LogonLanguage))
             {
-
-                // Errors are passed on unchanged to the host.
-                throw;
+                
+                this.cbxLoginLanguage.SelectedItem= cfg.LogonLanguage;
             }
+            this.tbLogonPassword.Text = cfg.LogonPassword;
+            this.cbxLogonTracelevel.Text = cfg.LogonTracelevel;
+            this.tbLogonUsername.Text = cfg.LogonUserName;
+            this.cbxLogonMaxgui.Checked = cfg.MaximizeGui;
+            this.cbxConnection.SelectedText= cfg.SapConnectionName;
+            this.tbConnectionTag.Text= cfg.SapConnectionTag.ToString();
+            this.tbConnectionIniFile.Text = cfg.SapLogonIniFile;
+            this.tbSncName.Text = cfg.SncName;
+            this.tbSncOptions.Text = cfg.SncOptions;
+            // Once the ini file is read (binding its list clears the custom flag), the list must
+            // be filled before SelectedIndex is restored from the saved tag. The path is then
+            // recorded so the TextChanged handler skips a second read. A new session has no ini
+            // file yet, so there is nothing to restore, and a tag past the entries the file
+            // still has (or could not be read for) is not restored.
+            if (!cbxCustomConnection.Checked && !string.IsNullOrEmpty(cfg.SapLogonIniFile))
+            {
+                this.readIni();
+                if (cfg.SapConnectionTag < this.cbxConnection.Items.Count)
+                    this.cbxConnection.SelectedIndex = cfg.SapConnectionTag;
+                this.currentIniFile = this.tbConnectionIniFile.Text;
+                this.tabConnection.Focus();
+            }
+            else
+            {
+                this.tabCustomConnection.Focus();
+            }
+            // This is set after the custom fields and the ini selection, so the saved flag
+            // overrides whatever the server text and ini change handlers set.
+            this.cbxCustomConnection.Checked = cfg.IsCustomConnection;
         }
         
         void ISessionEditorUserControl.NotifyEmbeddedModeChanged(bool embeddedMode)
