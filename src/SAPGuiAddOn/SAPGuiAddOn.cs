@@ -216,11 +216,11 @@ namespace www.brinelin.de.SAPGuiAddOn
                     // starts nothing.
                     if (sysname != config.SapLogonConnectionInternalName)
                     {
-                        using FormSaplogoniniChanged FormSaplogoniniChanged = new FormSaplogoniniChanged();
-                        FormSaplogoniniChanged.lblNameNew.Text = sysname;
-                        FormSaplogoniniChanged.lblNameOld.Text = config.SapLogonConnectionInternalName;
+                        using FormSaplogoniniChanged frmIniChanged = new FormSaplogoniniChanged();
+                        frmIniChanged.lblNameNew.Text = sysname;
+                        frmIniChanged.lblNameOld.Text = config.SapLogonConnectionInternalName;
 
-                        DialogResult rst=FormSaplogoniniChanged.ShowDialog();
+                        DialogResult rst=frmIniChanged.ShowDialog();
                         if (rst== DialogResult.Cancel)
                         {
                             return null;
