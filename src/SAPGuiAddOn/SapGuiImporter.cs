@@ -279,59 +279,48 @@ namespace www.brinelin.de.SAPGuiAddOn
         private static List<ISession> doImportJ2eeSession(string currentGroup, FormSapLogonImportExtender frmImportExt, ImportItem importSapSession, LogonIniParser parser)
         {
             var listJ2ee = new List<ISession>();
-            ISession j2eeSession;
             int saplogonIniNr = int.Parse(importSapSession.Tag) + 1;
             if (!(frmImportExt.cbJ2eeOnlyDirectLinks.Checked))
             {
-                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - J2EE Stack", "SAP J2EE Stack", "");
-                listJ2ee.Add(j2eeSession);
+                listJ2ee.Add(doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - J2EE Stack", "SAP J2EE Stack", ""));
             }
             if (frmImportExt.cbJ2eeNwa.Checked)
             {
-                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - Netwaver Administrator", "SAP J2EE NWA", "/nwa");
-                listJ2ee.Add(j2eeSession);
+                listJ2ee.Add(doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - Netwaver Administrator", "SAP J2EE NWA", "/nwa"));
             }
             if (frmImportExt.cbJ2eePiDir.Checked)
             {
-                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - DIR", "SAP DIR", "/dir");
-                listJ2ee.Add(j2eeSession);
+                listJ2ee.Add(doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - DIR", "SAP DIR", "/dir"));
             }
             if (frmImportExt.cbJ2eePortal.Checked)
             {
-                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - Portal", "SAP Portal", "/irj");
-                listJ2ee.Add(j2eeSession);
+                listJ2ee.Add(doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - Portal", "SAP Portal", "/irj"));
             }
             if (frmImportExt.cbJ2eeUme.Checked)
             {
-                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - UME", "SAP J2EE User Administration", "/ume");
-                listJ2ee.Add(j2eeSession);
+                listJ2ee.Add(doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - UME", "SAP J2EE User Administration", "/ume"));
             }
             if (frmImportExt.cbJ2eeRep.Checked)
             {
-                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - PI - REP", "SAP PI REP", "/rep");
-                listJ2ee.Add(j2eeSession);
+                listJ2ee.Add(doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - PI - REP", "SAP PI REP", "/rep"));
             }
             if (frmImportExt.cbJ2eeRwb.Checked)
             {
-                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - PI - RWB", "SAP PI Runtime Workbench", "/rwb");
-                listJ2ee.Add(j2eeSession);
+                listJ2ee.Add(doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - PI - RWB", "SAP PI Runtime Workbench", "/rwb"));
             }
             if (frmImportExt.cbJ2eeSr.Checked)
             {
-                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - PI - SR", "SAP PI Service Registry / Repository", "/sr");
-                listJ2ee.Add(j2eeSession);
+                listJ2ee.Add(doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - PI - SR", "SAP PI Service Registry / Repository", "/sr"));
             }
             if (frmImportExt.cbJ2eeSld.Checked)
             {
-                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - SLD", "SAP System Landscape Directory", "/sld");
-                listJ2ee.Add(j2eeSession);
+                listJ2ee.Add(doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " - SLD", "SAP System Landscape Directory", "/sld"));
             }
             if (frmImportExt.cbJ2eeDefined.Checked)
             {
                 // The user-defined text serves as name suffix, description and path. For example,
                 // "abc" gives the path "/abc".
-                j2eeSession = doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " " + frmImportExt.tbJ2eeDefined.Text, frmImportExt.tbJ2eeDefined.Text, "/" + frmImportExt.tbJ2eeDefined.Text);
-                listJ2ee.Add(j2eeSession);
+                listJ2ee.Add(doJ2eeSessionAdd(currentGroup, frmImportExt, saplogonIniNr, parser, importSapSession.Name + " " + frmImportExt.tbJ2eeDefined.Text, frmImportExt.tbJ2eeDefined.Text, "/" + frmImportExt.tbJ2eeDefined.Text));
             }
             if (frmImportExt.cbJ2eeTelnet.Checked)
             {
