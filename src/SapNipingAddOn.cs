@@ -107,6 +107,7 @@ namespace www.brinelin.de
                 if (!System.IO.File.Exists(startInfo.FileName))
                 {
                     System.Windows.Forms.MessageBox.Show(String.Format(@"Unable to find niping (Application:{0})", startInfo.FileName));
+                    niPing.Dispose();
                     return null;
                 }
                 niPingProcess = System.Diagnostics.Process.Start(startInfo);
